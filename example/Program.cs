@@ -1,0 +1,9 @@
+// A mod's part: find the game's window, then flash its taskbar button through the proxy.
+using System;
+using Notification.Windows;
+
+Window.InitRuntime();
+Console.WriteLine($"_unityHWnd = 0x{Window._unityHWnd:X}, GetActiveWindow() = 0x{Window.GetActiveWindow():X}");
+Window.BeginFlash();
+Window.FlashUntilFocus();
+Window.EndFlash();

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+using Notification.Windows;
+using Xunit;
+
+public class WindowTests
+{
+	static readonly IntPtr Game = NativeLibrary.Load("GameAssembly", typeof(Window).Assembly, null);
+
+	static string Invoked => Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(NativeLibrary.GetExport(Game, "invoked")));
+
+	static Window.FlashWInfo Flashed => Marshal.PtrToStructure<Window.FlashWInfo>(NativeLibrary.GetExport(Game, "flashed"));
+
+	[Fact]
+	public void FindingTheWindowReachesEachGameMethod()
+	{
+		Window.FindWindowHandle();
+		Assert.Equal("FindWindowHandle", Invoked);
+		Assert.NotEqual(IntPtr.Zero, Window._unityHWnd);
+		Assert.Equal(Window.GetActiveWindow(), Window._unityHWnd);
+		Window.InitRuntime();
+		Assert.Equal("InitRuntime", Invoked);
+		Window.GetUnityWindow();
+		Assert.Equal("GetUnityWindow", Invoked);
+	}
+
+	[Fact]
+	public void EachFlashLeavesTheWindowWithItsFlags()
+	{
+		Window.InitRuntime();
+		Window.BeginFlash();
+		Assert.Equal((uint)(Window.FlashW.All | Window.FlashW.Timer), Flashed.DwFlags);
+		Window.FlashUntilFocus();
+		Assert.Equal((uint)(Window.FlashW.All | Window.FlashW.TimerNoFg), Flashed.DwFlags);
+		Window.EndFlash();
+		Assert.Equal((uint)Window.FlashW.Stop, Flashed.DwFlags);
+	}
+}
