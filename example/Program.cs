@@ -7,3 +7,6 @@ Console.WriteLine($"_unityHWnd = 0x{Window._unityHWnd:X}, GetActiveWindow() = 0x
 Window.BeginFlash();
 Window.FlashUntilFocus();
 Window.EndFlash();
+Window.Flash(new Window.FlashWInfo(Window.FlashW.Caption | Window.FlashW.Timer));
+var empty = new Window.FlashWInfo();
+Console.WriteLine($"FlashWindowEx on an empty FlashWInfo: {Window.FlashWindowEx(ref empty)}");

@@ -80,6 +80,25 @@ namespace Notification.Windows
 			return *(IntPtr*)(void*)IL2CPP.il2cpp_object_unbox(value);
 		}
 
+		public unsafe static bool FlashWindowEx(ref FlashWInfo pwfi)
+		{
+			IntPtr* ptr = stackalloc IntPtr[1];
+			*ptr = (IntPtr)Unsafe.AsPointer(ref pwfi);
+			IntPtr exc = default;
+			IntPtr value = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FlashWindowEx_Private_Static_Boolean_byref_FlashWInfo_0, IntPtr.Zero, (void**)ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(value);
+		}
+
+		public unsafe static void Flash(FlashWInfo info)
+		{
+			IntPtr* ptr = stackalloc IntPtr[1];
+			*ptr = (IntPtr)(&info);
+			IntPtr exc = default;
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Flash_Public_Static_Void_FlashWInfo_0, IntPtr.Zero, (void**)ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+		}
+
 		[CallerCount(0)]
 		[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 452021, XrefRangeEnd = 452027, MetadataInitTokenRva = 41828948L, MetadataInitFlagRva = 53684984L)]
 		public unsafe static void BeginFlash()
@@ -165,6 +184,15 @@ namespace Notification.Windows
 				NativeFieldInfoPtr_UCount = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<FlashWInfo>.NativeClassPtr, "UCount");
 				NativeFieldInfoPtr_DwTimeout = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<FlashWInfo>.NativeClassPtr, "DwTimeout");
 				NativeMethodInfoPtr__ctor_Public_Void_FlashW_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<FlashWInfo>.NativeClassPtr, 100663307u);
+			}
+
+			public unsafe FlashWInfo(FlashW flags)
+			{
+				IntPtr* ptr = stackalloc IntPtr[1];
+				*ptr = (IntPtr)(&flags);
+				IntPtr exc = default;
+				IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_FlashW_0, (IntPtr)Unsafe.AsPointer(ref this), (void**)ptr, ref exc);
+				Il2CppException.RaiseExceptionIfNecessary(exc);
 			}
 		}
 

@@ -35,4 +35,17 @@ public class WindowTests
 		Window.EndFlash();
 		Assert.Equal((uint)Window.FlashW.Stop, Flashed.DwFlags);
 	}
+
+	[Fact]
+	public void FlashTakesChosenFlagsAndFlashWindowExChecksTheStruct()
+	{
+		Window.InitRuntime();
+		Window.Flash(new Window.FlashWInfo(Window.FlashW.Caption));
+		Assert.Equal((uint)Window.FlashW.Caption, Flashed.DwFlags);
+		Assert.Equal(Window._unityHWnd, Flashed.HWnd);
+		var info = new Window.FlashWInfo(Window.FlashW.Tray);
+		Assert.True(Window.FlashWindowEx(ref info));
+		var empty = new Window.FlashWInfo();
+		Assert.False(Window.FlashWindowEx(ref empty));
+	}
 }
