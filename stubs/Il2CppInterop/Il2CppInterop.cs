@@ -20,10 +20,6 @@ namespace Il2CppInterop.Common.Attributes
 	}
 }
 
-namespace Il2CppInterop.Runtime.InteropTypes.Arrays { }
-namespace Il2CppInterop.Runtime.Runtime { }
-namespace Il2CppInterop.Runtime.Attributes { }
-
 namespace Il2CppInterop.Runtime
 {
 	public static class Il2CppClassPointerStore<T>
