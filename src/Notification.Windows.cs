@@ -72,7 +72,7 @@ namespace Notification.Windows
 			IntPtr exc = default;
 			IntPtr value = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetActiveWindow_Private_Static_IntPtr_0, IntPtr.Zero, null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return *(IntPtr*)(void*)IL2CPP.il2cpp_object_unbox(value);
+			return *(IntPtr*)IL2CPP.il2cpp_object_unbox(value);
 		}
 
 		public unsafe static bool FlashWindowEx(ref FlashWInfo pwfi)
@@ -82,7 +82,7 @@ namespace Notification.Windows
 			IntPtr exc = default;
 			IntPtr value = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_FlashWindowEx_Private_Static_Boolean_byref_FlashWInfo_0, IntPtr.Zero, (void**)ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(value);
+			return *(bool*)IL2CPP.il2cpp_object_unbox(value);
 		}
 
 		public unsafe static void Flash(FlashWInfo info)
