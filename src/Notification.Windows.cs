@@ -8,7 +8,7 @@ namespace Notification.Windows
 {
 	public abstract class Window : Il2CppSystem.Object
 	{
-        public Window(IntPtr pointer) : base(pointer) { }
+		public Window(IntPtr pointer) : base(pointer) { }
 
 		private static readonly IntPtr NativeFieldInfoPtr__unityHWnd;
 
@@ -56,7 +56,7 @@ namespace Notification.Windows
 			NativeMethodInfoPtr_GetUnityWindow_Private_Static_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<Window>.NativeClassPtr, 100663305u);
 		}
 
-        [CallerCount(0)]
+		[CallerCount(0)]
 		[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 452010, XrefRangeEnd = 452016, MetadataInitTokenRva = 41829184L, MetadataInitFlagRva = 53684963L)]
 		public unsafe static void InitRuntime()
 		{
